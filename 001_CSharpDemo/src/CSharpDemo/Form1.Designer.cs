@@ -160,6 +160,7 @@ namespace Demo
             // 
             CaptionStyle5.ShapeStyle = ZaldaVo.Core.Graphics.InheritableShapeStyle.Rectangle;
             this.interfacePro1.SetCaptionStyle((System.Windows.Forms.Control)(this.txtAddress), CaptionStyle5);
+            this.interfacePro1.SetDataInfo((System.Windows.Forms.Control)(this.txtAddress), new ZaldaVo.InterfacePro.DataInfo("Address", null));
             this.txtAddress.Location = new System.Drawing.Point(12, 19);
             this.txtAddress.Multiline = true;
             this.txtAddress.Name = "txtAddress";

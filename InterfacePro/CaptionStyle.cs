@@ -17,7 +17,7 @@ namespace ZaldaVo.InterfacePro
             if (globalDefaults)
             {
                 AutoWidth = InheritableBoolean.True;
-                FixedWidth = 60;
+                FixedWidth = 70;
                 BackColor = Color.LightSteelBlue;
                 ForeColor = Color.Black;
                 CaptionAlignment = InheritableCaptionAlignment.Near;
@@ -39,5 +39,26 @@ namespace ZaldaVo.InterfacePro
         public InheritableStringAlignment LineAlignment { get; set; }
 
         public InheritableShapeStyle ShapeStyle { get; set; }
+
+        /// <summary>
+        /// Takes from style each value that this style leaves to inherit.
+        /// </summary>
+        internal void Inherit(CaptionStyle style)
+        {
+            if (AutoWidth == InheritableBoolean.Inherit)
+                AutoWidth = style.AutoWidth;
+            if (FixedWidth == 0)
+                FixedWidth = style.FixedWidth;
+            if (BackColor.IsEmpty)
+                BackColor = style.BackColor;
+            if (ForeColor.IsEmpty)
+                ForeColor = style.ForeColor;
+            if (CaptionAlignment == InheritableCaptionAlignment.Inherit)
+                CaptionAlignment = style.CaptionAlignment;
+            if (LineAlignment == InheritableStringAlignment.Inherit)
+                LineAlignment = style.LineAlignment;
+            if (ShapeStyle == InheritableShapeStyle.Inherit)
+                ShapeStyle = style.ShapeStyle;
+        }
     }
 }

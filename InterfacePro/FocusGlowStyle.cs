@@ -23,5 +23,16 @@ namespace ZaldaVo.InterfacePro
         public Color BackColor { get; set; }
 
         public InheritableBoolean Animated { get; set; }
+
+        /// <summary>
+        /// Takes from style each value that this style leaves to inherit.
+        /// </summary>
+        internal void Inherit(FocusGlowStyle style)
+        {
+            if (BackColor.IsEmpty)
+                BackColor = style.BackColor;
+            if (Animated == InheritableBoolean.Inherit)
+                Animated = style.Animated;
+        }
     }
 }

@@ -32,7 +32,7 @@ namespace HelpInstaller
             }
             else if (args[0].Equals("-UnInstall", StringComparison.CurrentCultureIgnoreCase))
             {
-                Console.Write("\nInstalling InterfacePro Help. Please wait.....\n");
+                Console.Write("\nUnInstalling InterfacePro Help. Please wait.....\n");
                 objInstaller.Uninstall();
                 System.Threading.Thread.Sleep(1000);
             }

@@ -1,0 +1,2 @@
+#!/bin/sh
+H2Reg -u CmdFile=H2Reg_cmd.ini

@@ -17,6 +17,7 @@ namespace ZaldaVo.InterfacePro
     public class InterfacePro : Component, ISupportInitialize
     {
         private const int GLOW_WIDTH = 2;
+        private const int CAPTION_PADDING = 4;
         private const int GLOW_PULSE_STEPS = 3;
 
         private static readonly CaptionStyle s_oGlobalCaptionStyle = new CaptionStyle(true);
@@ -89,12 +90,13 @@ namespace ZaldaVo.InterfacePro
         /// </summary>
         public void SetDataObject(object dataObject)
         {
+            DataRow oRow = dataObject as DataRow;
+
             m_oDataObject = dataObject;
 
             foreach (KeyValuePair<Control, DataInfo> oPair in m_oDataInfos)
             {
                 PropertyDescriptor oProperty = GetControlProperty(oPair.Key, oPair.Value);
-                DataRow oRow = dataObject as DataRow;
                 object oValue;
 
                 if (oRow != null)
@@ -115,13 +117,14 @@ namespace ZaldaVo.InterfacePro
         /// </summary>
         public void SaveData()
         {
+            DataRow oRow = m_oDataObject as DataRow;
+
             if (m_oDataObject == null)
                 return;
 
             foreach (KeyValuePair<Control, DataInfo> oPair in m_oDataInfos)
             {
                 object oValue = GetControlProperty(oPair.Key, oPair.Value).GetValue(oPair.Key);
-                DataRow oRow = m_oDataObject as DataRow;
                 string sMember = oPair.Value.DataMember;
 
                 if (oRow != null)
@@ -242,7 +245,7 @@ namespace ZaldaVo.InterfacePro
             int iWidth = oStyle.FixedWidth;
 
             if (oStyle.AutoWidth == InheritableBoolean.True)
-                iWidth = (int)Math.Ceiling(oGraphics.MeasureString(sCaption, oFont).Width) + 2 * GLOW_WIDTH;
+                iWidth = (int)Math.Ceiling(oGraphics.MeasureString(sCaption, oFont).Width) + CAPTION_PADDING;
 
             Rectangle oBox = new Rectangle(oControl.Left - iWidth, oControl.Top, iWidth, oControl.Height);
             if (oStyle.CaptionAlignment == InheritableCaptionAlignment.Far)

@@ -19,11 +19,6 @@ namespace InterfacePro.Tests
 
         private static readonly Color s_oGlobalBackColor = new ZaldaVo.InterfacePro.CaptionStyle(true).BackColor;
 
-        private static T Find<T>(Form oForm, string sName) where T : Control
-        {
-            return (T)oForm.Controls.Find(sName, true)[0];
-        }
-
         private static void ShowAndPaint(Form oForm)
         {
             oForm.Show();
@@ -72,17 +67,17 @@ namespace InterfacePro.Tests
             {
                 ShowAndPaint(oForm);
 
-                Assert.True(CaptionLeftHolds(Find<TextBox>(oForm, "txtSSN"), Color.Green));
-                Assert.False(CaptionLeftHolds(Find<TextBox>(oForm, "txtSSN"), s_oGlobalBackColor));
-                Assert.True(CaptionLeftHolds(Find<GroupBox>(oForm, "grpAddress"), Color.Maroon));
-                Assert.True(CaptionLeftHolds(Find<TextBox>(oForm, "txtEmployee"), s_oGlobalBackColor));
+                Assert.True(CaptionLeftHolds(EmployeeFormDataTests.Find<TextBox>(oForm, "txtSSN"), Color.Green));
+                Assert.False(CaptionLeftHolds(EmployeeFormDataTests.Find<TextBox>(oForm, "txtSSN"), s_oGlobalBackColor));
+                Assert.True(CaptionLeftHolds(EmployeeFormDataTests.Find<GroupBox>(oForm, "grpAddress"), Color.Maroon));
+                Assert.True(CaptionLeftHolds(EmployeeFormDataTests.Find<TextBox>(oForm, "txtEmployee"), s_oGlobalBackColor));
             }
 
             using (frmGlobal2 oForm = new frmGlobal2())
             {
                 ShowAndPaint(oForm);
 
-                Assert.True(CaptionLeftHolds(Find<TextBox>(oForm, "textBox1"), s_oGlobalBackColor));
+                Assert.True(CaptionLeftHolds(EmployeeFormDataTests.Find<TextBox>(oForm, "textBox1"), s_oGlobalBackColor));
             }
         }
 
@@ -92,8 +87,8 @@ namespace InterfacePro.Tests
             using (Form1 oForm = new Form1())
             {
                 ShowAndPaint(oForm);
-                TextBox txtName = Find<TextBox>(oForm, "txtName");
-                RadioButton rdoDataRow = Find<RadioButton>(oForm, "rdoDataRow");
+                TextBox txtName = EmployeeFormDataTests.Find<TextBox>(oForm, "txtName");
+                RadioButton rdoDataRow = EmployeeFormDataTests.Find<RadioButton>(oForm, "rdoDataRow");
 
                 Assert.False(CaptionLeftHolds(txtName, s_oGlobalBackColor));
                 Assert.True(RowHolds(txtName, txtName.Right, txtName.Top + 2, CAPTION_ROOM, s_oGlobalBackColor));
@@ -108,13 +103,13 @@ namespace InterfacePro.Tests
             using (Form1 oForm = new Form1())
             {
                 ShowAndPaint(oForm);
-                TextBox txtEmployee = Find<TextBox>(oForm, "txtEmployee");
+                TextBox txtEmployee = EmployeeFormDataTests.Find<TextBox>(oForm, "txtEmployee");
 
                 txtEmployee.Focus();
                 Pump();
                 Assert.True(RowHolds(txtEmployee, txtEmployee.Left, txtEmployee.Top - 1, txtEmployee.Width, Color.BlueViolet));
 
-                Find<TextBox>(oForm, "txtName").Focus();
+                EmployeeFormDataTests.Find<TextBox>(oForm, "txtName").Focus();
                 Pump();
                 Assert.False(RowHolds(txtEmployee, txtEmployee.Left, txtEmployee.Top - 1, txtEmployee.Width, Color.BlueViolet));
             }

@@ -9,7 +9,7 @@ namespace InterfacePro.Tests
     /// </summary>
     public class EmployeeFormDataTests
     {
-        private static T Find<T>(Form oForm, string sName) where T : Control
+        internal static T Find<T>(Form oForm, string sName) where T : Control
         {
             return (T)oForm.Controls.Find(sName, true)[0];
         }

@@ -1,13 +1,12 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Threading;
 using Xunit;
 
 namespace InterfacePro.Tests
 {
     /// <summary>
-    /// HelpInstaller.exe run under mono in its output folder, with stubs/H2Reg on PATH.
+    /// HelpInstaller.exe run under mono in its output folder, with a slow stubs/H2Reg (SlowH2Reg) on PATH.
     /// </summary>
     public class HelpInstallerTests
     {
@@ -20,7 +19,7 @@ namespace InterfacePro.Tests
 
             oStart.WorkingDirectory = Path.Combine(sRoot, "002_HelpInstaller", "src", "source", "HelpInstaller", "bin", oTestOutput.Parent.Name, oTestOutput.Name);
             oStart.UseShellExecute = false;
-            oStart.EnvironmentVariables["PATH"] = Path.Combine(sRoot, "stubs") + ":" + oStart.EnvironmentVariables["PATH"];
+            oStart.EnvironmentVariables["PATH"] = Path.Combine(sRoot, "tests", "SlowH2Reg") + ":" + oStart.EnvironmentVariables["PATH"];
             oStart.EnvironmentVariables["H2REG_REGISTRY"] = sRegistry;
 
             using (Process oProcess = Process.Start(oStart))
@@ -34,16 +33,6 @@ namespace InterfacePro.Tests
             return File.Exists(sRegistry) && File.ReadAllText(sRegistry).Contains("ZaldaVo.InterfacePro");
         }
 
-        /// <summary>
-        /// HelpInstaller starts the script and returns: waits up to ten seconds for its result.
-        /// </summary>
-        private static bool WaitUntil(Func<bool> fnCondition)
-        {
-            for (int i = 0; i < 100 && !fnCondition(); i++)
-                Thread.Sleep(100);
-            return fnCondition();
-        }
-
         [Fact]
         public void InstallRegistersTheHelpAndUnInstallTakesItOut()
         {
@@ -52,10 +41,10 @@ namespace InterfacePro.Tests
             try
             {
                 RunHelpInstaller("-Install", sRegistry);
-                Assert.True(WaitUntil(() => RegistryHoldsHelp(sRegistry)));
+                Assert.True(RegistryHoldsHelp(sRegistry));
 
                 RunHelpInstaller("-UnInstall", sRegistry);
-                Assert.True(WaitUntil(() => !RegistryHoldsHelp(sRegistry)));
+                Assert.False(RegistryHoldsHelp(sRegistry));
             }
             finally
             {

@@ -51,6 +51,8 @@ namespace HelpInstaller
                 myProc.StartInfo.UseShellExecute = false;
 
                 myProc.Start();
+                Console.Write(myProc.StandardOutput.ReadToEnd());
+                myProc.WaitForExit();
 
             }
             catch (Exception ex)
@@ -78,6 +80,8 @@ namespace HelpInstaller
                 myProc.StartInfo.UseShellExecute = false;
 
                 myProc.Start();
+                Console.Write(myProc.StandardOutput.ReadToEnd());
+                myProc.WaitForExit();
             }
             catch (Exception ex)
             {

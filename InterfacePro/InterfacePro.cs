@@ -85,8 +85,8 @@ namespace ZaldaVo.InterfacePro
         }
 
         /// <summary>
-        /// Keeps dataObject as the current data object, shows its members in their controls,
-        /// then raises LoadingData.
+        /// Keeps dataObject as the current data object, shows its members in their controls
+        /// (a null member resets its control's property), then raises LoadingData.
         /// </summary>
         public void SetDataObject(object dataObject)
         {
@@ -104,7 +104,10 @@ namespace ZaldaVo.InterfacePro
                 else
                     oValue = TypeDescriptor.GetProperties(dataObject)[oPair.Value.DataMember].GetValue(dataObject);
 
-                oProperty.SetValue(oPair.Key, Convert.ChangeType(oValue, oProperty.PropertyType));
+                if (oValue == null || oValue == DBNull.Value)
+                    oProperty.ResetValue(oPair.Key);
+                else
+                    oProperty.SetValue(oPair.Key, Convert.ChangeType(oValue, oProperty.PropertyType));
             }
 
             if (LoadingData != null)

@@ -1,3 +1,5 @@
+using System;
+using System.Data;
 using System.Windows.Forms;
 using Demo;
 using Xunit;
@@ -60,6 +62,28 @@ namespace InterfacePro.Tests
                 Click(oForm, "btnLoadEmployee1");
                 Assert.Equal("Anna", Find<TextBox>(oForm, "txtName").Text);
             }
+        }
+
+        [Fact]
+        public void NullColumnResetsItsControlAndLoadingDataIsRaised()
+        {
+            DataTable oTable = new DataTable();
+            CheckBox oActive = new CheckBox();
+            bool bLoaded = false;
+
+            oTable.Columns.Add("Active", typeof(bool));
+            oTable.Rows.Add(DBNull.Value);
+            oActive.Checked = true;
+
+            using (ZaldaVo.InterfacePro.InterfacePro oInterfacePro = new ZaldaVo.InterfacePro.InterfacePro())
+            {
+                oInterfacePro.SetDataInfo(oActive, new ZaldaVo.InterfacePro.DataInfo("Active", "Checked"));
+                oInterfacePro.LoadingData += delegate { bLoaded = true; };
+                oInterfacePro.SetDataObject(oTable.Rows[0]);
+            }
+
+            Assert.False(oActive.Checked);
+            Assert.True(bLoaded);
         }
     }
 }

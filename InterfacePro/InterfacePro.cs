@@ -132,7 +132,13 @@ namespace ZaldaVo.InterfacePro
 
                 if (oRow != null)
                 {
-                    oRow[sMember] = Convert.ChangeType(oValue, oRow.Table.Columns[sMember].DataType);
+                    Type oType = oRow.Table.Columns[sMember].DataType;
+
+                    // an empty control puts a database null into a column that is not text
+                    if ("".Equals(oValue) && oType != typeof(string))
+                        oRow[sMember] = DBNull.Value;
+                    else
+                        oRow[sMember] = Convert.ChangeType(oValue, oType);
                 }
                 else
                 {

@@ -65,25 +65,32 @@ namespace InterfacePro.Tests
         }
 
         [Fact]
-        public void NullColumnResetsItsControlAndLoadingDataIsRaised()
+        public void NullColumnsLoadAsEmptyAndSaveBackAsNull()
         {
             DataTable oTable = new DataTable();
             CheckBox oActive = new CheckBox();
+            TextBox oNumber = new TextBox();
             bool bLoaded = false;
 
             oTable.Columns.Add("Active", typeof(bool));
-            oTable.Rows.Add(DBNull.Value);
+            oTable.Columns.Add("EmployeeNumber", typeof(long));
+            oTable.Rows.Add(DBNull.Value, DBNull.Value);
             oActive.Checked = true;
 
             using (ZaldaVo.InterfacePro.InterfacePro oInterfacePro = new ZaldaVo.InterfacePro.InterfacePro())
             {
                 oInterfacePro.SetDataInfo(oActive, new ZaldaVo.InterfacePro.DataInfo("Active", "Checked"));
+                oInterfacePro.SetDataInfo(oNumber, new ZaldaVo.InterfacePro.DataInfo("EmployeeNumber", null));
                 oInterfacePro.LoadingData += delegate { bLoaded = true; };
                 oInterfacePro.SetDataObject(oTable.Rows[0]);
+
+                Assert.False(oActive.Checked);
+                Assert.True(bLoaded);
+
+                oInterfacePro.SaveData();
             }
 
-            Assert.False(oActive.Checked);
-            Assert.True(bLoaded);
+            Assert.Equal(DBNull.Value, oTable.Rows[0]["EmployeeNumber"]);
         }
     }
 }

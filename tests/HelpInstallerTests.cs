@@ -17,7 +17,7 @@ namespace InterfacePro.Tests
             string sRoot = oTestOutput.Parent.Parent.Parent.Parent.FullName;
             ProcessStartInfo oStart = new ProcessStartInfo("mono", "HelpInstaller.exe " + sArgument);
 
-            oStart.WorkingDirectory = Path.Combine(sRoot, "002_HelpInstaller", "src", "source", "HelpInstaller", "bin", oTestOutput.Parent.Name, oTestOutput.Name);
+            oStart.WorkingDirectory = Path.Combine(sRoot, "HelpInstaller", "bin", oTestOutput.Parent.Name, oTestOutput.Name);
             oStart.UseShellExecute = false;
             oStart.EnvironmentVariables["PATH"] = Path.Combine(sRoot, "tests", "SlowH2Reg") + ":" + oStart.EnvironmentVariables["PATH"];
             oStart.EnvironmentVariables["H2REG_REGISTRY"] = sRegistry;

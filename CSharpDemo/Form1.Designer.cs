@@ -73,10 +73,10 @@ namespace Demo
             this.interfacePro1.CaptionMainStyle.AutoWidth = ZaldaVo.Core.InheritableBoolean.False;
             this.interfacePro1.FocusGlowMainStyle.Animated = ZaldaVo.Core.InheritableBoolean.True;
             this.interfacePro1.HostControl = this;
-            this.interfacePro1.SetCaptionInfo((System.Windows.Forms.Control)(this.txtEmployee), new ZaldaVo.InterfacePro.CaptionInfo("Employee:", "Employee Number"));
-            this.interfacePro1.SetDataInfo((System.Windows.Forms.Control)(this.txtEmployee), new ZaldaVo.InterfacePro.DataInfo("EmployeeNumber", null));
+            this.interfacePro1.SetCaptionInfo(this.txtEmployee, new ZaldaVo.InterfacePro.CaptionInfo("Employee:", "Employee Number"));
+            this.interfacePro1.SetDataInfo(this.txtEmployee, new ZaldaVo.InterfacePro.DataInfo("EmployeeNumber", null));
             FocusGlowStyle1.BackColor = System.Drawing.Color.BlueViolet;
-            this.interfacePro1.SetFocusGlowStyle((System.Windows.Forms.Control)(this.txtEmployee), FocusGlowStyle1);
+            this.interfacePro1.SetFocusGlowStyle(this.txtEmployee, FocusGlowStyle1);
             this.txtEmployee.Location = new System.Drawing.Point(111, 12);
             this.txtEmployee.Name = "txtEmployee";
             this.txtEmployee.Size = new System.Drawing.Size(100, 20);
@@ -84,11 +84,11 @@ namespace Demo
             // 
             // txtName
             // 
-            this.interfacePro1.SetCaptionInfo((System.Windows.Forms.Control)(this.txtName), new ZaldaVo.InterfacePro.CaptionInfo("First Name", "First Name of Employee"));
+            this.interfacePro1.SetCaptionInfo(this.txtName, new ZaldaVo.InterfacePro.CaptionInfo("First Name", "First Name of Employee"));
             CaptionStyle1.CaptionAlignment = ZaldaVo.InterfacePro.InheritableCaptionAlignment.Far;
             CaptionStyle1.LineAlignment = ZaldaVo.Core.Graphics.InheritableStringAlignment.Near;
-            this.interfacePro1.SetCaptionStyle((System.Windows.Forms.Control)(this.txtName), CaptionStyle1);
-            this.interfacePro1.SetDataInfo((System.Windows.Forms.Control)(this.txtName), new ZaldaVo.InterfacePro.DataInfo("FirstName", null));
+            this.interfacePro1.SetCaptionStyle(this.txtName, CaptionStyle1);
+            this.interfacePro1.SetDataInfo(this.txtName, new ZaldaVo.InterfacePro.DataInfo("FirstName", null));
             this.txtName.Location = new System.Drawing.Point(72, 112);
             this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(199, 20);
@@ -96,11 +96,11 @@ namespace Demo
             // 
             // txtSurName
             // 
-            this.interfacePro1.SetCaptionInfo((System.Windows.Forms.Control)(this.txtSurName), new ZaldaVo.InterfacePro.CaptionInfo("SurName:", "Last Name of Employee"));
+            this.interfacePro1.SetCaptionInfo(this.txtSurName, new ZaldaVo.InterfacePro.CaptionInfo("SurName:", "Last Name of Employee"));
             CaptionStyle2.CaptionAlignment = ZaldaVo.InterfacePro.InheritableCaptionAlignment.Far;
             CaptionStyle2.LineAlignment = ZaldaVo.Core.Graphics.InheritableStringAlignment.Near;
-            this.interfacePro1.SetCaptionStyle((System.Windows.Forms.Control)(this.txtSurName), CaptionStyle2);
-            this.interfacePro1.SetDataInfo((System.Windows.Forms.Control)(this.txtSurName), new ZaldaVo.InterfacePro.DataInfo("SurName", null));
+            this.interfacePro1.SetCaptionStyle(this.txtSurName, CaptionStyle2);
+            this.interfacePro1.SetDataInfo(this.txtSurName, new ZaldaVo.InterfacePro.DataInfo("SurName", null));
             this.txtSurName.Location = new System.Drawing.Point(331, 112);
             this.txtSurName.Name = "txtSurName";
             this.txtSurName.Size = new System.Drawing.Size(199, 20);
@@ -108,8 +108,8 @@ namespace Demo
             // 
             // dteHireDate
             // 
-            this.interfacePro1.SetCaptionInfo((System.Windows.Forms.Control)(this.dteHireDate), new ZaldaVo.InterfacePro.CaptionInfo("Hire Date:", "Date the Employee was or is being hired."));
-            this.interfacePro1.SetDataInfo((System.Windows.Forms.Control)(this.dteHireDate), new ZaldaVo.InterfacePro.DataInfo("HireDate", null));
+            this.interfacePro1.SetCaptionInfo(this.dteHireDate, new ZaldaVo.InterfacePro.CaptionInfo("Hire Date:", "Date the Employee was or is being hired."));
+            this.interfacePro1.SetDataInfo(this.dteHireDate, new ZaldaVo.InterfacePro.DataInfo("HireDate", null));
             this.dteHireDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dteHireDate.Location = new System.Drawing.Point(111, 47);
             this.dteHireDate.Name = "dteHireDate";
@@ -121,7 +121,7 @@ namespace Demo
             CaptionStyle3.AutoWidth = ZaldaVo.Core.InheritableBoolean.True;
             CaptionStyle3.BackColor = System.Drawing.Color.Green;
             CaptionStyle3.ForeColor = System.Drawing.Color.White;
-            this.interfacePro1.SetCaptionStyle((System.Windows.Forms.Control)(this.grpPersonalInfo), CaptionStyle3);
+            this.interfacePro1.SetCaptionStyle(this.grpPersonalInfo, CaptionStyle3);
             this.grpPersonalInfo.Controls.Add(this.txtSSN);
             this.grpPersonalInfo.Controls.Add(this.grpAddress);
             this.grpPersonalInfo.Controls.Add(this.txtEmail);
@@ -135,8 +135,8 @@ namespace Demo
             // 
             // txtSSN
             // 
-            this.interfacePro1.SetCaptionInfo((System.Windows.Forms.Control)(this.txtSSN), new ZaldaVo.InterfacePro.CaptionInfo("SSN:", "Social Security Number:"));
-            this.interfacePro1.SetDataInfo((System.Windows.Forms.Control)(this.txtSSN), new ZaldaVo.InterfacePro.DataInfo("SSN", null));
+            this.interfacePro1.SetCaptionInfo(this.txtSSN, new ZaldaVo.InterfacePro.CaptionInfo("SSN:", "Social Security Number:"));
+            this.interfacePro1.SetDataInfo(this.txtSSN, new ZaldaVo.InterfacePro.DataInfo("SSN", null));
             this.txtSSN.Location = new System.Drawing.Point(99, 71);
             this.txtSSN.Name = "txtSSN";
             this.txtSSN.Size = new System.Drawing.Size(160, 20);
@@ -145,9 +145,9 @@ namespace Demo
             // grpAddress
             // 
             this.grpAddress.BackColor = System.Drawing.Color.Transparent;
-            this.interfacePro1.SetCaptionInfo((System.Windows.Forms.Control)(this.grpAddress), new ZaldaVo.InterfacePro.CaptionInfo(" ", null));
+            this.interfacePro1.SetCaptionInfo(this.grpAddress, new ZaldaVo.InterfacePro.CaptionInfo(" ", null));
             CaptionStyle4.BackColor = System.Drawing.Color.Maroon;
-            this.interfacePro1.SetCaptionStyle((System.Windows.Forms.Control)(this.grpAddress), CaptionStyle4);
+            this.interfacePro1.SetCaptionStyle(this.grpAddress, CaptionStyle4);
             this.grpAddress.Controls.Add(this.txtAddress);
             this.grpAddress.Location = new System.Drawing.Point(307, 19);
             this.grpAddress.Name = "grpAddress";
@@ -159,8 +159,8 @@ namespace Demo
             // txtAddress
             // 
             CaptionStyle5.ShapeStyle = ZaldaVo.Core.Graphics.InheritableShapeStyle.Rectangle;
-            this.interfacePro1.SetCaptionStyle((System.Windows.Forms.Control)(this.txtAddress), CaptionStyle5);
-            this.interfacePro1.SetDataInfo((System.Windows.Forms.Control)(this.txtAddress), new ZaldaVo.InterfacePro.DataInfo("Address", null));
+            this.interfacePro1.SetCaptionStyle(this.txtAddress, CaptionStyle5);
+            this.interfacePro1.SetDataInfo(this.txtAddress, new ZaldaVo.InterfacePro.DataInfo("Address", null));
             this.txtAddress.Location = new System.Drawing.Point(12, 19);
             this.txtAddress.Multiline = true;
             this.txtAddress.Name = "txtAddress";
@@ -169,8 +169,8 @@ namespace Demo
             // 
             // txtEmail
             // 
-            this.interfacePro1.SetCaptionInfo((System.Windows.Forms.Control)(this.txtEmail), new ZaldaVo.InterfacePro.CaptionInfo("Email:", "Email of Employee"));
-            this.interfacePro1.SetDataInfo((System.Windows.Forms.Control)(this.txtEmail), new ZaldaVo.InterfacePro.DataInfo("Email", null));
+            this.interfacePro1.SetCaptionInfo(this.txtEmail, new ZaldaVo.InterfacePro.CaptionInfo("Email:", "Email of Employee"));
+            this.interfacePro1.SetDataInfo(this.txtEmail, new ZaldaVo.InterfacePro.DataInfo("Email", null));
             this.txtEmail.Location = new System.Drawing.Point(99, 114);
             this.txtEmail.Name = "txtEmail";
             this.txtEmail.Size = new System.Drawing.Size(160, 20);
@@ -178,8 +178,8 @@ namespace Demo
             // 
             // dteDateofBirth
             // 
-            this.interfacePro1.SetCaptionInfo((System.Windows.Forms.Control)(this.dteDateofBirth), new ZaldaVo.InterfacePro.CaptionInfo("Date of Birth", "Date of Birth of Employee"));
-            this.interfacePro1.SetDataInfo((System.Windows.Forms.Control)(this.dteDateofBirth), new ZaldaVo.InterfacePro.DataInfo("DateOfBirth", null));
+            this.interfacePro1.SetCaptionInfo(this.dteDateofBirth, new ZaldaVo.InterfacePro.CaptionInfo("Date of Birth", "Date of Birth of Employee"));
+            this.interfacePro1.SetDataInfo(this.dteDateofBirth, new ZaldaVo.InterfacePro.DataInfo("DateOfBirth", null));
             this.dteDateofBirth.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dteDateofBirth.Location = new System.Drawing.Point(99, 28);
             this.dteDateofBirth.Name = "dteDateofBirth";
@@ -191,7 +191,7 @@ namespace Demo
             CaptionStyle6.AutoWidth = ZaldaVo.Core.InheritableBoolean.False;
             CaptionStyle6.FixedWidth = 50;
             CaptionStyle6.ShapeStyle = ZaldaVo.Core.Graphics.InheritableShapeStyle.RoundedRectangle;
-            this.interfacePro1.SetCaptionStyle((System.Windows.Forms.Control)(this.grpGender), CaptionStyle6);
+            this.interfacePro1.SetCaptionStyle(this.grpGender, CaptionStyle6);
             this.grpGender.Controls.Add(this.rdoFemale);
             this.grpGender.Controls.Add(this.rdoMale);
             this.grpGender.Location = new System.Drawing.Point(458, -1);
@@ -205,7 +205,7 @@ namespace Demo
             // 
             this.rdoFemale.AutoSize = true;
             this.rdoFemale.BackColor = System.Drawing.Color.Transparent;
-            this.interfacePro1.SetCaptionInfo((System.Windows.Forms.Control)(this.rdoFemale), new ZaldaVo.InterfacePro.CaptionInfo("Female", null));
+            this.interfacePro1.SetCaptionInfo(this.rdoFemale, new ZaldaVo.InterfacePro.CaptionInfo("Female", null));
             this.rdoFemale.Location = new System.Drawing.Point(70, 47);
             this.rdoFemale.Name = "rdoFemale";
             this.rdoFemale.Size = new System.Drawing.Size(14, 13);
@@ -217,7 +217,7 @@ namespace Demo
             // 
             this.rdoMale.AutoSize = true;
             this.rdoMale.BackColor = System.Drawing.Color.Transparent;
-            this.interfacePro1.SetCaptionInfo((System.Windows.Forms.Control)(this.rdoMale), new ZaldaVo.InterfacePro.CaptionInfo("Male", null));
+            this.interfacePro1.SetCaptionInfo(this.rdoMale, new ZaldaVo.InterfacePro.CaptionInfo("Male", null));
             this.rdoMale.Location = new System.Drawing.Point(70, 19);
             this.rdoMale.Name = "rdoMale";
             this.rdoMale.Size = new System.Drawing.Size(14, 13);
@@ -229,8 +229,8 @@ namespace Demo
             // 
             this.checkBox1.AutoSize = true;
             this.checkBox1.BackColor = System.Drawing.Color.Transparent;
-            this.interfacePro1.SetCaptionInfo((System.Windows.Forms.Control)(this.checkBox1), new ZaldaVo.InterfacePro.CaptionInfo("Active", null));
-            this.interfacePro1.SetDataInfo((System.Windows.Forms.Control)(this.checkBox1), new ZaldaVo.InterfacePro.DataInfo("Active", "Checked"));
+            this.interfacePro1.SetCaptionInfo(this.checkBox1, new ZaldaVo.InterfacePro.CaptionInfo("Active", null));
+            this.interfacePro1.SetDataInfo(this.checkBox1, new ZaldaVo.InterfacePro.DataInfo("Active", "Checked"));
             this.checkBox1.Location = new System.Drawing.Point(419, 15);
             this.checkBox1.Name = "checkBox1";
             this.checkBox1.Size = new System.Drawing.Size(15, 14);
@@ -240,7 +240,7 @@ namespace Demo
             // groupBox1
             // 
             CaptionStyle7.AutoWidth = ZaldaVo.Core.InheritableBoolean.True;
-            this.interfacePro1.SetCaptionStyle((System.Windows.Forms.Control)(this.groupBox1), CaptionStyle7);
+            this.interfacePro1.SetCaptionStyle(this.groupBox1, CaptionStyle7);
             this.groupBox1.Controls.Add(this.rdoBusinessObject);
             this.groupBox1.Controls.Add(this.rdoDataRow);
             this.groupBox1.Location = new System.Drawing.Point(12, 330);
@@ -254,9 +254,9 @@ namespace Demo
             // 
             this.rdoBusinessObject.AutoSize = true;
             this.rdoBusinessObject.BackColor = System.Drawing.Color.Transparent;
-            this.interfacePro1.SetCaptionInfo((System.Windows.Forms.Control)(this.rdoBusinessObject), new ZaldaVo.InterfacePro.CaptionInfo("Use Business Object", null));
+            this.interfacePro1.SetCaptionInfo(this.rdoBusinessObject, new ZaldaVo.InterfacePro.CaptionInfo("Use Business Object", null));
             CaptionStyle8.CaptionAlignment = ZaldaVo.InterfacePro.InheritableCaptionAlignment.ForwardDiagonal;
-            this.interfacePro1.SetCaptionStyle((System.Windows.Forms.Control)(this.rdoBusinessObject), CaptionStyle8);
+            this.interfacePro1.SetCaptionStyle(this.rdoBusinessObject, CaptionStyle8);
             this.rdoBusinessObject.Location = new System.Drawing.Point(163, 22);
             this.rdoBusinessObject.Name = "rdoBusinessObject";
             this.rdoBusinessObject.Size = new System.Drawing.Size(14, 13);
@@ -267,9 +267,9 @@ namespace Demo
             // 
             this.rdoDataRow.AutoSize = true;
             this.rdoDataRow.BackColor = System.Drawing.Color.Transparent;
-            this.interfacePro1.SetCaptionInfo((System.Windows.Forms.Control)(this.rdoDataRow), new ZaldaVo.InterfacePro.CaptionInfo("Use DataRow", null));
+            this.interfacePro1.SetCaptionInfo(this.rdoDataRow, new ZaldaVo.InterfacePro.CaptionInfo("Use DataRow", null));
             CaptionStyle9.CaptionAlignment = ZaldaVo.InterfacePro.InheritableCaptionAlignment.ForwardDiagonal;
-            this.interfacePro1.SetCaptionStyle((System.Windows.Forms.Control)(this.rdoDataRow), CaptionStyle9);
+            this.interfacePro1.SetCaptionStyle(this.rdoDataRow, CaptionStyle9);
             this.rdoDataRow.Checked = true;
             this.rdoDataRow.Location = new System.Drawing.Point(24, 22);
             this.rdoDataRow.Name = "rdoDataRow";

@@ -42,7 +42,7 @@ namespace Demo
             // label1
             // 
             this.label1.BackColor = System.Drawing.Color.Transparent;
-            this.interfacePro1.SetCaptionInfo((System.Windows.Forms.Control)(this.label1), new ZaldaVo.InterfacePro.CaptionInfo("", null));
+            this.interfacePro1.SetCaptionInfo(this.label1, new ZaldaVo.InterfacePro.CaptionInfo("", null));
             this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label1.Location = new System.Drawing.Point(49, 121);
             this.label1.Name = "label1";
@@ -54,7 +54,7 @@ namespace Demo
             // 
             // textBox1
             // 
-            this.interfacePro1.SetCaptionInfo((System.Windows.Forms.Control)(this.textBox1), new ZaldaVo.InterfacePro.CaptionInfo("Global BackColor", null));
+            this.interfacePro1.SetCaptionInfo(this.textBox1, new ZaldaVo.InterfacePro.CaptionInfo("Global BackColor", null));
             this.textBox1.Location = new System.Drawing.Point(144, 76);
             this.textBox1.Name = "textBox1";
             this.textBox1.Size = new System.Drawing.Size(100, 20);

@@ -23,8 +23,7 @@ namespace ZaldaVo.InterfacePro.Install
             {
                 string executionFolder = System.Reflection.Assembly.GetExecutingAssembly().Location;
                 executionFolder = executionFolder.Substring(0, executionFolder.ToLower().IndexOf("interfaceprotoolboxinstaller.exe"));
-                string ctrlDll =  executionFolder + @"..\bin\ZaldaVo.InterfacePro.1.0.dll";
-                ctrlPath = ctrlDll;
+                ctrlPath = executionFolder + @"..\bin\ZaldaVo.InterfacePro.1.0.dll";
 
 
 
